@@ -1,0 +1,5 @@
+namespace PRIROLOR.Platform.Data
+{
+    // Emulate managed enum
+    public enum MatrixLayout { RowMajor, ColumnMajor };
+}
