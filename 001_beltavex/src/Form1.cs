@@ -520,7 +520,7 @@ namespace _beltavex
                                 + 0.006947368 * Math.Cos(8 * Math.PI * n / N);
                             rex[n] = timeSignal[n] * w; imx[n] = 0;
                         }
-                        s = 4.5454545;
+                        s = 1 / 0.21557895;
                         break;
                     }
                 default:

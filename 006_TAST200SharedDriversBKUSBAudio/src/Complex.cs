@@ -23,9 +23,8 @@ namespace TAST200.Shared.Drivers.BK.USBAudio
 
 		public double Phase()
 		{
-			// Atan of the ratio gives only -90 to +90 degrees, so opposite quadrants give the same
-			// phase.
-			return Math.Atan(Imag / Real);
+			// Atan2 keeps the quadrant, -180 to +180 degrees.
+			return Math.Atan2(Imag, Real);
 		}
 
 		public double Magnitude()

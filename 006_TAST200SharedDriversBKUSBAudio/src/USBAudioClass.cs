@@ -1,7 +1,6 @@
 using System;
 using NAudio;
 using NAudio.Wave;
-using NAudio.Wave.SampleChannels;
 using NAudio.Wave.SampleProviders;
 using NAudio.Dsp;
 using System.Runtime.InteropServices;
@@ -23,8 +22,6 @@ namespace TAST200.Shared.Drivers.BK.USBAudio
 		WaveFileReader reader;
 		WaveFileWriter writer;
 		SignalGenerator signalGenerator;
-		string OutputWaveFileName;
-		string InputWaveFileName;
 
 		/// <summary>
 		/// Length of each per-channel time-history buffer allocated in Start, in samples; Start
@@ -38,8 +35,8 @@ namespace TAST200.Shared.Drivers.BK.USBAudio
 		private volatile int _Averages = 1;
 
 		/// <summary>
-		/// Depth of the multi-buffer arrays; Start clamps linear averages on autospectra to this
-		/// count.
+		/// Depth of the multi-buffer arrays; linear averages on autospectra use slots 1.., so Start
+		/// clamps them to one less than this count.
 		/// </summary>
 		private const int _MultiBufferSize = 101;
 
@@ -92,7 +89,7 @@ namespace TAST200.Shared.Drivers.BK.USBAudio
 		public enum FunctionType
 		{
 			Autospectra,
-			FreqResponse,
+			FrequencyResponseCh1Ref,
 		};
 		private volatile FunctionType _Function;
 		public FunctionType Function { get { return _Function; } }
@@ -134,7 +131,11 @@ namespace TAST200.Shared.Drivers.BK.USBAudio
 				_Frequency = value;
 				if (signalGenerator != null)
 				{
-					signalGenerator.Frequency = _Frequency;
+					// A sweep keeps its start and ends at the set frequency.
+					if (signalGenerator.Type == SignalGeneratorType.Sweep)
+						signalGenerator.FrequencyEnd = _Frequency;
+					else
+						signalGenerator.Frequency = _Frequency;
 				}
 			}
 		}
@@ -324,16 +325,16 @@ namespace TAST200.Shared.Drivers.BK.USBAudio
 			_FftLines = fftLines;
 			_Averages = averages;
 			_averageMode = averageMode;
-			_complex = (functionType == FunctionType.FreqResponse);
+			_complex = (functionType == FunctionType.FrequencyResponseCh1Ref);
 			_OutputSignalType = outputSignalType;
 
 			// Only linear averaging of autospectra begins at buffer 1 and is limited to the buffer
-			// depth; for example, 500 averages become 101.
+			// depth; for example, 500 averages become 100.
 			if ((_averageMode == AverageMode.Linear) && (_complex == false))
 			{
 				_multiBufferIndex = 1;
-				if (averages > _MultiBufferSize)
-					_Averages = _MultiBufferSize;
+				if (averages > _MultiBufferSize - 1)
+					_Averages = _MultiBufferSize - 1;
 				else
 					_Averages = averages;
 			}
@@ -372,7 +373,7 @@ namespace TAST200.Shared.Drivers.BK.USBAudio
 			if (OutputWave)
 			{
 				_playback = false;
-				reader = new WaveFileReader(OutputWaveFileName);
+				reader = new WaveFileReader(_OutputWaveFileName);
 				asioOut.InitRecordAndPlayback(reader, _ChannelsIn, _SampleRate);
 			}
 			else
@@ -423,7 +424,7 @@ namespace TAST200.Shared.Drivers.BK.USBAudio
 
 		public void Record(int lengthMilliSec)
 		{
-			Record(InputWaveFileName, lengthMilliSec);
+			Record(_InputWaveFileName, lengthMilliSec);
 		}
 
 		public void Record(string inputWaveFileName, int lengthMilliSec)
@@ -525,7 +526,7 @@ namespace TAST200.Shared.Drivers.BK.USBAudio
 					rex[i] = (double)(timeSignal[i] * w);
 					imx[i] = 0;
 				}
-				WindowScaling = 4.5454545;		// Amplitude correction factor of a flattop window is 4.545454545454
+				WindowScaling = 1 / 0.21557895;		// Amplitude correction factor of a flattop window is 1 / its mean
 				break;
 			default:
 				for (int i = 0; i < N; i++)
