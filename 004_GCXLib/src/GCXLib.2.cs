@@ -359,7 +359,7 @@ namespace GCXLib
     public struct tagLAYOUTINFO
     {
         [ComAliasName("GCXLib.ALIGNMENT")]
-        public ALIGNMENT liAlign;
+        public tagALIGNMENT liAlign;
         [ComAliasName("GCXLib.PRIORITY")]
         public PRIORITY liPriority;
         public int liMinSz;

@@ -255,14 +255,14 @@ namespace GCXLib {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        GCXLib.IEnumString EnumRuntimeRenders([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In()] GCXLib.IGcxFunction pFunc, [System.Runtime.InteropServices.In()] int bIncludeRunning);
+        NorreVan.IEnumString EnumRuntimeRenders([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In()] GCXLib.IGcxFunction pFunc, [System.Runtime.InteropServices.In()] int bIncludeRunning);
         
         /// <summary>
         /// The same int flag convention applies as for EnumRuntimeRenders.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        GCXLib.IEnumString EnumRuntimeCursors([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In()] GCXLib.IGcxFunction pFunc, [System.Runtime.InteropServices.In()] int bIncludeRunning);
+        NorreVan.IEnumString EnumRuntimeCursors([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In()] GCXLib.IGcxFunction pFunc, [System.Runtime.InteropServices.In()] int bIncludeRunning);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void LateUpdate();

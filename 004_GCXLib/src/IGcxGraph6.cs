@@ -197,11 +197,11 @@ namespace GCXLib {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        GCXLib.IEnumString EnumRuntimeRenders([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In()] GCXLib.IGcxFunction pFunc, [System.Runtime.InteropServices.In()] int bIncludeRunning);
+        NorreVan.IEnumString EnumRuntimeRenders([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In()] GCXLib.IGcxFunction pFunc, [System.Runtime.InteropServices.In()] int bIncludeRunning);
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        GCXLib.IEnumString EnumRuntimeCursors([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In()] GCXLib.IGcxFunction pFunc, [System.Runtime.InteropServices.In()] int bIncludeRunning);
+        NorreVan.IEnumString EnumRuntimeCursors([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.In()] GCXLib.IGcxFunction pFunc, [System.Runtime.InteropServices.In()] int bIncludeRunning);
         
         /// <summary>
         /// LateUpdate is the last inherited slot; anything new has to come after it so that the

@@ -17,7 +17,8 @@ namespace GCXLib {
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
-        public void add_OnDataAttach(_IGcxCtrlEvents_OnDataAttachEventHandler value) {
+        public event _IGcxCtrlEvents_OnDataAttachEventHandler OnDataAttach {
+        add {
             // Locking this serializes add and remove, since both change the list and the
             // connection point together.
             System.Threading.Monitor.Enter(this);
@@ -41,7 +42,7 @@ namespace GCXLib {
             }
         }
         
-        public void remove_OnDataAttach(_IGcxCtrlEvents_OnDataAttachEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 // Null until the first add and after the last remove, and removing in that state
@@ -75,6 +76,7 @@ namespace GCXLib {
                 System.Threading.Monitor.Exit(this);
             }
         }
+        }
         
         public _IGcxCtrlEvents_EventProvider(object container) {
             // The cast throws InvalidCastException when container is not a connection point
@@ -83,7 +85,6 @@ namespace GCXLib {
         }
         
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -105,7 +106,8 @@ namespace GCXLib {
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
-        public void add_OnDataAttach(_IGcxFarmCtrlEvents_OnDataAttachEventHandler value) {
+        public event _IGcxFarmCtrlEvents_OnDataAttachEventHandler OnDataAttach {
+        add {
             System.Threading.Monitor.Enter(this);
             try {
                 // Null before the first add and after the last remove.
@@ -125,7 +127,7 @@ namespace GCXLib {
             }
         }
         
-        public void remove_OnDataAttach(_IGcxFarmCtrlEvents_OnDataAttachEventHandler value) {
+        remove {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -153,13 +155,13 @@ namespace GCXLib {
                 System.Threading.Monitor.Exit(this);
             }
         }
+        }
         
         public _IGcxFarmCtrlEvents_EventProvider(object container) {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
         
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -58,5 +58,6 @@ namespace GCXLib
         public virtual extern string createCookie();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020014)]
         public virtual extern void applyCookie([MarshalAs(UnmanagedType.BStr), In] string newVal);
+        public virtual extern event _IGcxCtrlEvents_OnDataAttachEventHandler OnDataAttach;
     }
 }
