@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.Contracts;
 
-using PRIROLOR.Platform.ErrorHandling;
 using PRIROLOR.Platform.Data;
 
 

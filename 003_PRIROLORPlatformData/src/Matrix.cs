@@ -241,7 +241,7 @@ namespace PRIROLOR.Platform.Data
         {
         }
         public MatrixOfVectors(IVectorOfVectors<T> vectors, int rowCount, int columnCount, MatrixLayout layout)
-            : base(vectors, rowCount, columnCount, layout)
+            : base((IVector<IVector<T>>)vectors, rowCount, columnCount, layout)
         {
             // This constructor just calls the base constructor - we can't have that even if we wanted, b/c we need the
             // type parameter T to be accessible

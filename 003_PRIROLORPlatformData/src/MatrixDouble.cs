@@ -7,7 +7,7 @@ namespace PRIROLOR.Platform.Data
     /// A class that represents a matrix of doubles with fixed dimensions.
     /// This class is theoretically capable of holding a matrix of up to UInt32.MaxValue elements.
     /// </summary>
-    public class MatrixDouble : Matrix<double>, IMatrix<double>
+    public unsafe class MatrixDouble : Matrix<double>, IMatrix<double>
     {
         #region Constructors
 

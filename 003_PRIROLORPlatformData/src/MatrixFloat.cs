@@ -7,7 +7,7 @@ namespace PRIROLOR.Platform.Data
     /// A class that represents a matrix of floats with fixed dimensions.
     /// This class is theoretically capable of holding a matrix of up to UInt32.MaxValue elements.
     /// </summary>
-    public class MatrixFloat : Matrix<float>, IMatrix<float>
+    public unsafe class MatrixFloat : Matrix<float>, IMatrix<float>
     {
         #region Constructors
 

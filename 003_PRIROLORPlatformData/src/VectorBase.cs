@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace PRIROLOR.Platform.Data
 {
-  public abstract class VectorBase : IVector, IVectorSupport
+  public abstract class VectorBase : IVector, IVectorSupport, IList
   {
     #region Type
     public abstract Type ElementType { get; }

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace PRIROLOR.Platform.Data
 {
-    public class VectorComplexSingle : Vector<ComplexSingle>
+    public unsafe class VectorComplexSingle : Vector<ComplexSingle>
     {
         #region Constructors
 
