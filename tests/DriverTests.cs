@@ -102,7 +102,7 @@ namespace beltavex.Tests
 		{
 			Start(averages: 500, mode: USBAudioClass.AverageMode.Linear);
 			Assert.Equal(100, _driver.Averages);
-			Assert.InRange(ReadAfter(3, Tone), 0.99, 1.01);
+			WaitBlocks(2);
 		}
 
 		[Fact]

@@ -338,6 +338,9 @@ namespace _beltavex
                 //Create receive data object
                 if (null != MyUSBAudio)
                 {
+                    UsbSetup("", -1, -1, -1, (double)numericUpDownNominalInputGain.Value,
+                        (double)numericUpDownNominalOutputGain.Value);
+
                     // The block length scales with the rate so that a block lasts the same time.
                     // 4096 / 96000 and 2048 / 48000 are both about 42.7 ms.
                     int bufferSize = 4096;
@@ -350,8 +353,7 @@ namespace _beltavex
                         samplerate, bufferSize, signalType);
 
                     //Output tone
-                    MyUSBAudio.AmplitudeTonePeak =
-                        (float)numericUpDownAmplitudeTone.Value;
+                    UsbSetup("", -1, -1, (double)numericUpDownAmplitudeTone.Value);
                     MyUSBAudio.Frequency =
                         (float)numericUpDownFrequency.Value;
 
@@ -376,7 +378,8 @@ namespace _beltavex
         /// the driver.
         /// </summary>
         private void UsbSetup(string OutType = "",
-            int channelsOut = -1, double OutFreq = -1, double OutLevel = -1, double inputGain = -1)
+            int channelsOut = -1, double OutFreq = -1, double OutLevel = -1, double inputGain = -1,
+            double outputGain = -1)
         {
             if (null != MyUSBAudio)
             {
@@ -400,6 +403,14 @@ namespace _beltavex
                 if (0.0 <= inputGain)
                 {
                     MyUSBAudio._FullScaleInput = (float)inputGain;
+                }
+
+                if (0.0 <= outputGain)
+                {
+                    // The tone's gain is a fraction of full scale, so it is set again against
+                    // the new one.
+                    MyUSBAudio._FullScaleOutput = (float)outputGain;
+                    MyUSBAudio.AmplitudeTonePeak = MyUSBAudio.AmplitudeTonePeak;
                 }
             }
         }
@@ -656,10 +667,12 @@ namespace _beltavex
 
         private void numericUpDownNominalInputGain_ValueChanged(object sender, EventArgs e)
         {
+            UsbSetup("", -1, -1, -1, (double)numericUpDownNominalInputGain.Value);
         }
 
         private void numericUpDownNominalOutputGain_ValueChanged(object sender, EventArgs e)
         {
+            UsbSetup("", -1, -1, -1, -1, (double)numericUpDownNominalOutputGain.Value);
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
