@@ -253,20 +253,19 @@ namespace PRIROLOR.Platform.Data
             {
                 if (row < 0 || row >= this.RowCount) { throw new ArgumentOutOfRangeException("row", "Must be >= 0 and < RowCount"); }
                 if (column < 0 || column >= this.ColumnCount) { throw new ArgumentOutOfRangeException("column", "Must be >= 0 and < ColumnCount"); }
-                // When the typed Vector is available, read straight from its backing array, adding
-                // ArrayOffset because the storage may start partway into a shared array.
+                // When the typed Vector is available, read through it by the logical index, which
+                // it maps through its offset and stride into a possibly shared array.
                 if (this.Vector != null)
                 {
                     int index;
                     if (this.Layout == MatrixLayout.RowMajor)
                     {
-                        // Row-major example: offset 10, 3x4 matrix, (2,1) reads array index
-                        // 10+2*4+1 = 19.
-                        index = this.Vector.ArrayOffset + row * ColumnCount + column;
+                        // Row-major example: 3x4 matrix, (2,1) reads element 2*4+1 = 9.
+                        index = row * ColumnCount + column;
                     }
                     else
                     {
-                        index = this.Vector.ArrayOffset + row + column * RowCount;
+                        index = row + column * RowCount;
                     }
                     return this.Vector.GetValueNoCheck(index);
                 }
@@ -279,18 +278,17 @@ namespace PRIROLOR.Platform.Data
             {
                 if (row < 0 || row >= this.RowCount) { throw new ArgumentOutOfRangeException("row", "Must be >= 0 and < RowCount"); }
                 if (column < 0 || column >= this.ColumnCount) { throw new ArgumentOutOfRangeException("column", "Must be >= 0 and < ColumnCount"); }
-                // Mirrors the getter: writes at ArrayOffset plus the layout index when the typed
-                // Vector is present.
+                // Mirrors the getter: writes at the layout index when the typed Vector is present.
                 if (this.Vector != null)
                 {
                     int index;
                     if (this.Layout == MatrixLayout.RowMajor)
                     {
-                        index = this.Vector.ArrayOffset + row * ColumnCount + column;
+                        index = row * ColumnCount + column;
                     }
                     else
                     {
-                        index = this.Vector.ArrayOffset + row + column * RowCount;
+                        index = row + column * RowCount;
                     }
                     this.Vector.SetValueNoCheck(index, value);
                 }

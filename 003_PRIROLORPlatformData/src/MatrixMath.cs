@@ -739,12 +739,13 @@ namespace PRIROLOR.Platform.Data
 			else
 			{
 				// Multiplies the diagonal of the packed factor returned by LUFactorization. The
-				// unit diagonal of L contributes nothing.
-				Matrix<double> LU = MatrixMath.LUFactorization(A);
+				// unit diagonal of L contributes nothing; each row interchange flips the sign.
+				int rowSwaps;
+				Matrix<double> LU = MatrixMath.LUFactorization(A, out rowSwaps);
                 double det_U = LU[0, 0];
 				for (int i = 1; i < LU.RowCount; i++)
 					det_U *= LU[i, i];
-				det = det_U;
+				det = rowSwaps % 2 == 0 ? det_U : -det_U;
 			}
 			// Overflow or invalid arithmetic leaves an infinite or NaN product. It either throws
 			// or, when errors are not thrown, is reported as NaN.
@@ -781,11 +782,12 @@ namespace PRIROLOR.Platform.Data
 			}
 			else
 			{
-				Matrix<Complex> LU = MatrixMath.LUFactorization(A, throwOnComputationalError);
+				int rowSwaps;
+				Matrix<Complex> LU = MatrixMath.LUFactorization(A, throwOnComputationalError, out rowSwaps);
 				Complex det_U = LU[0, 0];
 				for (int i = 1; i < LU.RowCount; i++)
 					det_U *= LU[i, i];
-				det = det_U;
+				det = rowSwaps % 2 == 0 ? det_U : -det_U;
 			}
 			if (Double.IsInfinity(det.Real) || Double.IsInfinity(det.Imag) || Double.IsNaN(det.Real) || Double.IsNaN(det.Imag))
 			{
@@ -3414,8 +3416,15 @@ namespace PRIROLOR.Platform.Data
         /// </summary>
         /// <param name="A">Matrix A</param>
         /// <returns>The factorized matrix form of L and U</returns>
-        public unsafe static Matrix<Complex> LUFactorization(IMatrix<Complex> A, bool throwOnComputationalError = true)
+        public static Matrix<Complex> LUFactorization(IMatrix<Complex> A, bool throwOnComputationalError = true)
 		{
+			int rowSwaps;
+			return LUFactorization(A, throwOnComputationalError, out rowSwaps);
+		}
+
+		unsafe static Matrix<Complex> LUFactorization(IMatrix<Complex> A, bool throwOnComputationalError, out int rowSwaps)
+		{
+			rowSwaps = 0;
 			#region Input validation
 			if (A == null)
 				throw new ArgumentNullException();
@@ -3438,6 +3447,7 @@ namespace PRIROLOR.Platform.Data
 					Int32[] ipiv = new Int32[Math.Max(1, Math.Min(Rows, Columns))];
 					fixed (Int32* m_piv = ipiv)
 						zgetrf(&Rows, &Columns, m_a, &Rows, m_piv, &info);
+					for (int i = 0; i < ipiv.Length; i++) if (ipiv[i] != i + 1) rowSwaps++;
 					#endregion 32-bit platform
 				}
 				else if (System.IntPtr.Size == 8)
@@ -3449,6 +3459,7 @@ namespace PRIROLOR.Platform.Data
 					Int64[] ipiv = new Int64[Math.Max(1, Math.Min(Rows, Columns))];
 					fixed (Int64* m_piv = ipiv)
 						zgetrf(&n_Rows, &n_Columns, m_a, &n_Rows, m_piv, &n_info);
+					for (int i = 0; i < ipiv.Length; i++) if (ipiv[i] != i + 1) rowSwaps++;
 					info = Convert.ToInt32(n_info);
 					#endregion  64-bit platform
 				}
@@ -3502,8 +3513,19 @@ namespace PRIROLOR.Platform.Data
 		/// </summary>
 		/// <param name="A">Matrix A</param>
 		/// <returns>The factorized matrix form of L and U</returns>
-		public unsafe static Matrix<double> LUFactorization(IMatrix<double> A)
+		public static Matrix<double> LUFactorization(IMatrix<double> A)
 		{
+			int rowSwaps;
+			return LUFactorization(A, out rowSwaps);
+		}
+
+		/// <summary>
+		/// rowSwaps counts the row interchanges of the pivoting; each one flips the determinant's
+		/// sign.
+		/// </summary>
+		unsafe static Matrix<double> LUFactorization(IMatrix<double> A, out int rowSwaps)
+		{
+			rowSwaps = 0;
 			#region Input validation
 			if (A == null)
 				throw new ArgumentNullException();
@@ -3523,6 +3545,7 @@ namespace PRIROLOR.Platform.Data
 					Int32[] ipiv = new Int32[Math.Max(1, Math.Min(Rows, Columns))];
 					fixed (Int32* m_piv = ipiv)
 						dgetrf(&Rows, &Columns, m_a, &Rows, m_piv, &info);
+					for (int i = 0; i < ipiv.Length; i++) if (ipiv[i] != i + 1) rowSwaps++;
 					#endregion 32-bit platform
 				}
 				else if (System.IntPtr.Size == 8)
@@ -3534,6 +3557,7 @@ namespace PRIROLOR.Platform.Data
 					Int64[] ipiv = new Int64[Math.Max(1, Math.Min(Rows, Columns))];
 					fixed (Int64* m_piv = ipiv)
 						dgetrf(&n_Rows, &n_Columns, m_a, &n_Rows, m_piv, &n_info);
+					for (int i = 0; i < ipiv.Length; i++) if (ipiv[i] != i + 1) rowSwaps++;
 					info = Convert.ToInt32(n_info);
 					#endregion  64-bit platform
 				}

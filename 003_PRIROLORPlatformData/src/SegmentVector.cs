@@ -539,7 +539,7 @@ namespace PRIROLOR.Platform.Data
 		/// </summary>
 		protected override IVector GetSliceProtected(Slice slice)
 		{
-			return new SegmentVector<T>(m_data, slice.Length(Count), Stride*slice.Stride, ArrayOffset + slice.First(Count));
+			return new SegmentVector<T>(m_data, slice.Length(Count), Stride*slice.Stride, ArrayOffset + Stride*slice.First(Count));
 		}
 		
 		protected override void SetSliceProtected(Slice slice, IVector value)
