@@ -285,7 +285,7 @@ namespace beltavex.Tests
 		public void ErrorPathsOfTheJobs()
 		{
 			Assert.ThrowsAny<ArgumentException>(() => new VectorDouble(new double[] { 1, 2 }).DotProduct(new VectorDouble(new double[] { 1 })));
-			Assert.ThrowsAny<Exception>(() => MatrixMath.Multiply(new MatrixDouble(2, 3), new MatrixDouble(2, 3)));
+			Assert.Throws<ArgumentException>(() => MatrixMath.Multiply(new MatrixDouble(2, 3), new MatrixDouble(2, 3)));
 			Assert.Throws<InvalidOperationException>(() => MatrixMath.Inverse(new MatrixDouble(new double[,] { { 1, 2 }, { 2, 4 } })));
 		}
 	}
