@@ -91,11 +91,6 @@ namespace PRIROLOR.Platform.Data
 		{
 			return Real.GetHashCode() ^ Imag.GetHashCode();
 		}
-
-		public override string ToString()
-		{
-			return "(" + Real + ", " + Imag + ")";
-		}
 	}
 
 	/// <summary>

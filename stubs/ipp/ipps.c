@@ -12,24 +12,16 @@
 typedef struct { double re, im; } Ipp64fc;
 typedef struct { float re, im; } Ipp32fc;
 
-static Ipp64fc add64fc(Ipp64fc a, Ipp64fc b) { Ipp64fc r = { a.re + b.re, a.im + b.im }; return r; }
-static Ipp64fc sub64fc(Ipp64fc a, Ipp64fc b) { Ipp64fc r = { a.re - b.re, a.im - b.im }; return r; }
-static Ipp64fc mul64fc(Ipp64fc a, Ipp64fc b) { Ipp64fc r = { a.re * b.re - a.im * b.im, a.re * b.im + a.im * b.re }; return r; }
-static Ipp64fc div64fc(Ipp64fc a, Ipp64fc b)
-{
-    double d = b.re * b.re + b.im * b.im;
-    Ipp64fc r = { (a.re * b.re + a.im * b.im) / d, (a.im * b.re - a.re * b.im) / d };
-    return r;
-}
-static Ipp32fc add32fc(Ipp32fc a, Ipp32fc b) { Ipp32fc r = { a.re + b.re, a.im + b.im }; return r; }
-static Ipp32fc sub32fc(Ipp32fc a, Ipp32fc b) { Ipp32fc r = { a.re - b.re, a.im - b.im }; return r; }
-static Ipp32fc mul32fc(Ipp32fc a, Ipp32fc b) { Ipp32fc r = { a.re * b.re - a.im * b.im, a.re * b.im + a.im * b.re }; return r; }
-static Ipp32fc div32fc(Ipp32fc a, Ipp32fc b)
-{
-    float d = b.re * b.re + b.im * b.im;
-    Ipp32fc r = { (a.re * b.re + a.im * b.im) / d, (a.im * b.re - a.re * b.im) / d };
-    return r;
-}
+/* Complex element arithmetic for the complex type C with real type R. */
+#define COMPLEX_OPS(C, R, S) \
+    static C add##S(C a, C b) { C r = { a.re + b.re, a.im + b.im }; return r; } \
+    static C sub##S(C a, C b) { C r = { a.re - b.re, a.im - b.im }; return r; } \
+    static C mul##S(C a, C b) { C r = { a.re * b.re - a.im * b.im, a.re * b.im + a.im * b.re }; return r; } \
+    static C div##S(C a, C b) \
+    { R d = b.re * b.re + b.im * b.im; C r = { (a.re * b.re + a.im * b.im) / d, (a.im * b.re - a.re * b.im) / d }; return r; }
+
+COMPLEX_OPS(Ipp64fc, double, 64fc)
+COMPLEX_OPS(Ipp32fc, float, 32fc)
 
 /* The arithmetic of one element type T, named with suffix S, through the element functions
  * ADD, SUB, MUL and DIV. */
