@@ -146,6 +146,7 @@ namespace beltavex.Tests
 			Near(new double[,] { { 0, 1, 2 }, { 3, 4, 5 } }, m - 1.0);
 			Near(new double[,] { { 6, 3, 2 }, { 1.5, 1.2, 1 } }, 6.0 / m);
 			Near(new double[,] { { 1, 0, -1 }, { -2, -3, -4 } }, 2.0 - columnMajor);
+			Near(new double[] { 1, 4 }, new MatrixDouble(new double[,] { { 1, 2 }, { 3, 4 }, { 5, 6 }, { 7, 8 } }).Diagonal());
 		}
 
 		[Fact]
@@ -184,6 +185,9 @@ namespace beltavex.Tests
 			IMatrix<double> u, vt;
 			Near(new double[] { 3, 2 }, MatrixMath.SingularValues(a, out u, out vt));
 			Near(new double[,] { { 1 / 3.0, 0, 0 }, { 0, -0.5, 0 } }, MatrixMath.PseudoInverse(a));
+			// Wide: fewer rows than columns.
+			Matrix<Complex> q = new Matrix<Complex>(new Complex[,] { { 1, 0, new Complex(0, 1) }, { 0, 1, 0 } });
+			Near(new Complex(0, -0.5), MatrixMath.PseudoInverse(q)[2, 0]);
 
 			MatrixDouble s = new MatrixDouble(new double[,] { { 2, 1 }, { 1, 2 } });
 			double[] eigenvalues = MatrixMath.EigenValues(s).Select(e => e.Real).OrderBy(e => e).ToArray();
@@ -197,6 +201,8 @@ namespace beltavex.Tests
 			MatrixDouble a = new MatrixDouble(new double[,] { { 1, 2 } });
 			MatrixDouble b = new MatrixDouble(new double[,] { { 1 }, { 10 } });
 			Near(new double[,] { { 1, 2 }, { 10, 20 } }, MatrixMath.Kronecker(a, b));
+			MatrixDouble window = new MatrixDouble(new VectorDouble(new double[] { 9, 9, 1, 2, 3, 4 })[new Slice(2, 4)], 2, 2, MatrixLayout.RowMajor);
+			Near(new double[,] { { 0, 5, 0, 10 }, { 6, 7, 12, 14 }, { 0, 15, 0, 20 }, { 18, 21, 24, 28 } }, MatrixMath.Kronecker(window, new MatrixDouble(new double[,] { { 0, 5 }, { 6, 7 } })));
 			Near(new double[,] { { 3, 4 }, { 6, 8 } }, MatrixMath.OuterProduct(new VectorDouble(new double[] { 1, 2 }), new VectorDouble(new double[] { 3, 4 })));
 			IVector<int> order;
 			Near(new double[] { 1, 2, 3 }, MatrixMath.Sort(new VectorDouble(new double[] { 3, 1, 2 }), out order));
@@ -230,6 +236,13 @@ namespace beltavex.Tests
 			SegmentMatrix<double> sm = new SegmentMatrix<double>(2, 2, 3);
 			sm[1, 0].Array[2] = 7;
 			Assert.Equal(7, sm.DeepCopy(Slice.All, Slice.All, 2)[1, 0]);
+			Assert.Equal(2, new SegmentMatrix<double>(4, 2, 1).Diagonal().Count);
+
+			// Over segments s1, s2, s3 of s0..s3.
+			ArraySegment<double>[] segments = Enumerable.Range(0, 4).Select(i => new ArraySegment<double>(new double[] { i })).ToArray();
+			SegmentVector<double> outer = new SegmentVector<double>(new ArraySegment<ArraySegment<double>>(segments, 1, 3), 3, 1, 0);
+			Assert.Equal(2, outer[new Slice(0, 2)][1].Array[0]);
+			Assert.Equal(1, outer.ShallowCopy()[0].Array[0]);
 
 			DataSegment<double> ds = new DataSegment<double>(new double[] { 1, 2, 3, 4 }, 1, 2);
 			Assert.Equal(3, ds.GetValue(1));
@@ -247,6 +260,28 @@ namespace beltavex.Tests
 			LargeVectorComplex x = new LargeVectorComplex(new[] { new Complex(1, 0), new Complex(2, 0) });
 			Near(new Complex(0, 1), (c * x)[0]);
 			Near(new Complex(11, 0), (a * x)[1]);
+			// Row-major, the default: ones on and below the diagonal, times 1 + k i.
+			LargeMatrixDouble lower = new LargeMatrixDouble(35, 35);
+			LargeVectorComplex ramp = new LargeVectorComplex(35);
+			for (int r = 0; r < 35; r++)
+			{
+				ramp[r] = new Complex(1, r);
+				for (int k = 0; k <= r; k++)
+					lower[r, k] = 1;
+			}
+			Near(new Complex(31, 465), (lower * ramp)[30]);
+			// The off-diagonal blocks of the diagonal matrix are never allocated.
+			LargeMatrixDouble diagonal = new LargeMatrixDouble(40, 40);
+			LargeMatrixDouble ones = new LargeMatrixDouble(40, 40);
+			for (int r = 0; r < 40; r++)
+			{
+				diagonal[r, r] = r + 1;
+				for (int k = 0; k < 40; k++)
+					ones[r, k] = 1;
+			}
+			Assert.Equal(36, (diagonal * ones)[35, 2]);
+			Near(new Complex(2, 0), new LargeMatrixComplex(new VectorComplex(new Complex[] { 1, 2, 3, 4, 5, 6 }), 2, 3, MatrixLayout.RowMajor)[0, 1]);
+
 			LargeVectorDouble d = new LargeVectorDouble(2000);
 			d[1805] = 3;
 			Assert.Equal(3, d[1805]);

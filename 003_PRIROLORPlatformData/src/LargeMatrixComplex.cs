@@ -129,7 +129,7 @@ namespace PRIROLOR.Platform.Data
          // srcIdx walks the vector in the order set by the loop nesting below.
          int srcIdx = 0;
 
-         if (Layout == MatrixLayout.ColumnMajor)
+         if (Layout == MatrixLayout.RowMajor)
          {
             for (int row = 0; row < RowCount; ++row)
                for (int column = 0; column < ColumnCount; ++column, ++srcIdx)
@@ -137,7 +137,7 @@ namespace PRIROLOR.Platform.Data
                   this[row, column] = vector[srcIdx];
                }
          }
-         else // row-major
+         else // column-major
          {
             for (int column = 0; column < ColumnCount; ++column)
                for (int row = 0; row < RowCount; ++row, ++srcIdx)

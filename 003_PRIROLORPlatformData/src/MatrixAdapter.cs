@@ -410,7 +410,7 @@ namespace PRIROLOR.Platform.Data
             // Diagonal elements are one row plus one column apart. For a 3×3 matrix the stride is
             // 4, giving flat indices 0, 4 and 8.
             int stride = Layout == MatrixLayout.RowMajor ? ColumnCount + 1 : RowCount + 1;
-            return AsVector[new Slice(stride)];
+            return AsVector[new Slice(0, Math.Min(RowCount, ColumnCount), stride)];
         }
         #endregion
 

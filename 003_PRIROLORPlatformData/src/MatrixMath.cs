@@ -835,6 +835,8 @@ namespace PRIROLOR.Platform.Data
 					MatrixDouble M = new MatrixDouble(LargeMatrixDouble.SubMatrixSize, LargeMatrixDouble.SubMatrixSize);
 					for (int k = 0; k < A.SubMatrixColumnCount; k++)
 					{
+						if (A.SubMatrix(i, k) == null || B.SubMatrix(k, j) == null)
+							continue;
 						MatrixDouble A_i = new MatrixDouble(A.SubMatrix(i, k));
 						MatrixDouble B_j = new MatrixDouble(B.SubMatrix(k, j));
 						M = MatrixMath.MultiplyAndAdd(A_i, MatrixMath.PreOperation.Nothing, B_j, MatrixMath.PreOperation.Nothing, M, 1, 1);
@@ -866,9 +868,11 @@ namespace PRIROLOR.Platform.Data
 					MatrixComplex M = new MatrixComplex(LargeMatrixDouble.SubMatrixSize, LargeMatrixDouble.SubMatrixSize);
 					for (int k = 0; k < A.SubMatrixColumnCount; k++)
 					{
-						// The real block is paired with a zero column-major imaginary part so the
-						// complex gemm can multiply it by the complex block.
-						MatrixComplex A_i = new MatrixComplex(new MatrixDouble(A.SubMatrix(i, k)), new MatrixDouble(LargeMatrixDouble.SubMatrixSize, LargeMatrixDouble.SubMatrixSize,MatrixLayout.ColumnMajor));
+						if (A.SubMatrix(i, k) == null || B.SubMatrix(k, j) == null)
+							continue;
+						// The real block is paired with a zero imaginary part of the same layout so
+						// the complex gemm can multiply it by the complex block.
+						MatrixComplex A_i = new MatrixComplex(new MatrixDouble(A.SubMatrix(i, k)), new MatrixDouble(LargeMatrixDouble.SubMatrixSize, LargeMatrixDouble.SubMatrixSize,A.SubMatrix(i, k).Layout));
 						MatrixComplex B_j = new MatrixComplex(B.SubMatrix(k, j));
 						M = MatrixMath.MultiplyAndAdd(A_i, MatrixMath.PreOperation.Nothing, B_j, MatrixMath.PreOperation.Nothing, M, 1.0, 1.0);
 					}
@@ -893,7 +897,7 @@ namespace PRIROLOR.Platform.Data
 					MatrixDouble sub_A = A.SubMatrix(i, j) as MatrixDouble;
 					if (sub_A != null)
 					{
-						MatrixComplex A_i = new MatrixComplex(sub_A, new MatrixDouble(LargeMatrixDouble.SubMatrixSize, LargeMatrixDouble.SubMatrixSize, MatrixLayout.ColumnMajor));
+						MatrixComplex A_i = new MatrixComplex(sub_A, new MatrixDouble(LargeMatrixDouble.SubMatrixSize, LargeMatrixDouble.SubMatrixSize, sub_A.Layout));
 						VectorComplex b_j = new VectorComplex(LargeMatrixDouble.SubMatrixSize);
 						Slice s;
 						Slice d;
@@ -939,9 +943,11 @@ namespace PRIROLOR.Platform.Data
 			{
 				for (int j = 0; j < B.MatrixOfMatrices.ColumnCount; j++)
 				{
-					MatrixComplex M = new MatrixComplex(A.MatrixOfMatrices[0, 0].RowCount, A.MatrixOfMatrices[0, 0].ColumnCount);
+					MatrixComplex M = new MatrixComplex(LargeMatrixComplex.SubMatrixSize, LargeMatrixComplex.SubMatrixSize);
 					for (int k = 0; k < A.MatrixOfMatrices.ColumnCount; k++)
 					{
+						if (A.MatrixOfMatrices[i, k] == null || B.MatrixOfMatrices[k, j] == null)
+							continue;
 						MatrixComplex A_i = new MatrixComplex(A.MatrixOfMatrices[i, k]);
 						MatrixComplex B_j = new MatrixComplex(B.MatrixOfMatrices[k, j]);
 						M = MatrixMath.MultiplyAndAdd(A_i, MatrixMath.PreOperation.Nothing, B_j, MatrixMath.PreOperation.Nothing, M, 1.0, 1.0);
@@ -1596,7 +1602,7 @@ namespace PRIROLOR.Platform.Data
 					// The start of block-row i is i*rowsB*totalColumns. For example, 2x2 (x) 3x3
 					// gives totalColumns 6, so block-row 1 starts at element 18.
 					double* destinationRow = ptrC + rowAIndex * rowsB * totalColumns;
-					int AIndex = rowAIndex * columnsA;
+					int AIndex = AM.Vector.ArrayOffset + rowAIndex * columnsA;
 					for (int columnAIndex = 0; columnAIndex < columnsA; columnAIndex++)
 					{
 						double AValue = AM.Vector.m_dataArray[AIndex++];
@@ -1668,7 +1674,7 @@ namespace PRIROLOR.Platform.Data
 				for (int rowAIndex = 0; rowAIndex < rowsA; rowAIndex++)
 				{
 					Complex* destinationRow = ptrC + rowAIndex * rowsB * totalColumns;
-					int AIndex = rowAIndex * columnsA;
+					int AIndex = AM.Vector.ArrayOffset + rowAIndex * columnsA;
 					for (int columnAIndex = 0; columnAIndex < columnsA; columnAIndex++)
 					{
 						Complex AValue = AM.Vector.m_dataArray[AIndex++];
@@ -2170,7 +2176,7 @@ namespace PRIROLOR.Platform.Data
 				{
 					MatrixComplex UU = (MatrixComplex)U;
 					MatrixComplex VtVt = (MatrixComplex)Vt;
-					MatrixComplex s = InvertComplexS(S, A.ColumnCount, A.RowCount);
+					MatrixComplex s = InvertComplexS(S, A.RowCount, A.RowCount);
 					X = VtVt.ConjugateTranspose() * s * UU.ConjugateTranspose();
 				}
 			}

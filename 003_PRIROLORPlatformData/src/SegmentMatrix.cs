@@ -512,7 +512,7 @@ namespace PRIROLOR.Platform.Data
 			int stride = (Layout == MatrixLayout.RowMajor) ? ColumnCount + 1: RowCount + 1;
 			// The slice starts at zero and steps by the stride, so the diagonal always begins at
 			// cell [0,0].
-			return AsVector[new Slice(stride)];
+			return AsVector[new Slice(0, Math.Min(RowCount, ColumnCount), stride)];
 		}
         #endregion
         #region Apply Methods

@@ -539,7 +539,7 @@ namespace PRIROLOR.Platform.Data
 		/// </summary>
 		protected override IVector GetSliceProtected(Slice slice)
 		{
-			return new SegmentVector<T>(m_data, slice.Length(Count), Stride*slice.Stride, ArrayOffset + Stride*slice.First(Count));
+			return new SegmentVector<T>(m_data, slice.Length(Count), Stride*slice.Stride, ArrayOffset - m_data.Offset + Stride*slice.First(Count));
 		}
 		
 		protected override void SetSliceProtected(Slice slice, IVector value)
@@ -580,7 +580,7 @@ namespace PRIROLOR.Platform.Data
 		/// </summary>
 		protected override IVector ShallowCopyProtected()
 		{
-			return new SegmentVector<T>(m_data, Count, Stride, ArrayOffset);
+			return new SegmentVector<T>(m_data, Count, Stride, ArrayOffset - m_data.Offset);
 		}
 		
 		protected override IVector DeepCopyProtected(IList<int> indices)
