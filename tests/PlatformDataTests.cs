@@ -305,6 +305,9 @@ namespace beltavex.Tests
 			Assert.Equal(Direction.RX, dof.Direction);
 			Assert.Equal(Sense.Negative, dof.Sense);
 			Assert.Equal("12RX-", dof.ToString());
+			// A scalar DOF prints only its node.
+			Assert.Equal(12, new DofStruct(new DofStruct(12, Direction.Scalar, Sense.Undefined).ToString()).Node);
+			Assert.Equal(12, new DofStruct2(new DofStruct2(12, Direction.Scalar).ToString()).Node);
 			Assert.Equal(DofDirection.RY, DofExtension.ParseDirection(DofDirection.RY.ToText()));
 			Assert.Equal(DofSense.Minus, DofExtension.ParseSense(DofSense.Minus.ToText()));
 

@@ -96,7 +96,12 @@ namespace PRIROLOR.Platform.Data
         else if (dof[index] == 'Z' || dof[index] == 'z')
           Direction = Direction.Z;
         else
+        {
+          int node;
+          if (int.TryParse(dof.Substring(0, index + 1), out node))
+            Node = node;
           return;
+        }
 
         index -= 1;
       }
@@ -286,8 +291,7 @@ namespace PRIROLOR.Platform.Data
         --index;
       }
 
-      // The same parsing rules as DofStruct(string) apply from here on, including node 0 when no
-      // axis letter is found.
+      // The same parsing rules as DofStruct(string) apply from here on.
       if (index < 0)
         return;
 
@@ -314,7 +318,12 @@ namespace PRIROLOR.Platform.Data
         else if (dof[index] == 'Z' || dof[index] == 'z')
           Direction = Direction.Z;
         else
+        {
+          int node;
+          if (int.TryParse(dof.Substring(0, index + 1), out node))
+            Node = node;
           return;
+        }
 
         index -= 1;
       }
