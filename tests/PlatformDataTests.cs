@@ -260,6 +260,7 @@ namespace beltavex.Tests
 			LargeVectorComplex x = new LargeVectorComplex(new[] { new Complex(1, 0), new Complex(2, 0) });
 			Near(new Complex(0, 1), (c * x)[0]);
 			Near(new Complex(11, 0), (a * x)[1]);
+			Near(new Complex(0, 1), (a * c)[0, 0]);
 			// Row-major, the default: ones on and below the diagonal, times 1 + k i.
 			LargeMatrixDouble lower = new LargeMatrixDouble(35, 35);
 			LargeVectorComplex ramp = new LargeVectorComplex(35);

@@ -185,7 +185,7 @@ namespace PRIROLOR.Platform.Data
 
       public static LargeMatrixComplex operator *(LargeMatrixComplex matrix1, IMatrix<Complex> matrix2)
       {
-         return MatrixMath.Multiply(matrix1, matrix2 as Matrix<Complex>);
+         return MatrixMath.Multiply(matrix1, matrix2 as LargeMatrixComplex ?? new LargeMatrixComplex(matrix2));
       }
 
       public static LargeVectorComplex operator *(LargeMatrixComplex matrix, LargeVectorComplex vector)

@@ -268,7 +268,7 @@ namespace PRIROLOR.Platform.Data
 
         public static LargeMatrixComplex operator *(LargeMatrixDouble matrix1, IMatrix<Complex> matrix2)
         {
-            return MatrixMath.Multiply(matrix1, matrix2 as Matrix<Complex>);
+            return MatrixMath.Multiply(matrix1, matrix2 as LargeMatrixComplex ?? new LargeMatrixComplex(matrix2));
         }
 
 
