@@ -287,6 +287,8 @@ namespace beltavex.Tests
 			d[1805] = 3;
 			Assert.Equal(3, d[1805]);
 			Assert.Equal(0, d[5]);
+			// Never written, so no block table yet.
+			Near(new Complex(0, 0), (new LargeVectorComplex(5) / new Complex(2, 0))[0]);
 
 			LargeSparseMatrixDouble sparse = new LargeSparseMatrixDouble(1000, 1000);
 			sparse[999, 3] = 5;

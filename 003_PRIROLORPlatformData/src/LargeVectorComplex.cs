@@ -382,6 +382,8 @@ namespace PRIROLOR.Platform.Data
             // The result gets its block table up front so each block slot can be assigned
             // directly; it has the same Count and therefore the same number of blocks as vector.
             var result = new LargeVectorComplex(vector.Count, true);
+            if (vector.VectorOfVectors == null)
+                return result;
             for (int i = 0; i < vector.VectorOfVectors.Count; i++)
             {
                 // Each block is replaced by the division result for that block; an unallocated
