@@ -288,6 +288,7 @@ namespace beltavex.Tests
 			Assert.Equal(3, d[1805]);
 			Assert.Equal(0, d[5]);
 			// Never written, so no block table yet.
+			Assert.Equal(0, (new LargeVectorDouble(5) / 2)[0]);
 			Near(new Complex(0, 0), (new LargeVectorComplex(5) / new Complex(2, 0))[0]);
 
 			LargeSparseMatrixDouble sparse = new LargeSparseMatrixDouble(1000, 1000);

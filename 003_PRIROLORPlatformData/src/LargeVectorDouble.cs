@@ -357,7 +357,7 @@ namespace PRIROLOR.Platform.Data
             // The result gets its block table up front so each block slot can be assigned
             // directly; it has the same Count and therefore the same number of blocks as vector.
             var result = new LargeVectorDouble(vector.Count, true);
-            for(int i = 0; i < vector.VectorOfVectors.Count; i++)
+            for(int i = 0; vector.VectorOfVectors != null && i < vector.VectorOfVectors.Count; i++)
             {
                 result.VectorOfVectors[i] = vector.VectorOfVectors[i] / constant;
             }
