@@ -221,6 +221,9 @@ namespace beltavex.Tests
 			Assert.Equal(3, m[0, 1][0]);
 			m[1, 0] = new Vector<double>(new double[] { 40, 0 });
 			Assert.Equal(40, vv[4][0]);
+			m.SetSegment(new MatrixDouble(new double[,] { { 1, 2, 3 }, { 4, 5, 6 } }), 1);
+			Assert.Equal(4, m[1, 0][1]);
+			Assert.Null(((IMatrixOfVectors<double>)new MatrixOfVectors<double>(2, 2).DeepCopy(Slice.All, Slice.All))[0, 0]);
 		}
 
 		[Fact]

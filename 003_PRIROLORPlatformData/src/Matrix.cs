@@ -436,9 +436,10 @@ namespace PRIROLOR.Platform.Data
                 throw new ArgumentException("Matrix does not have enough rows or columns", "source");
             }
             Matrix<T> sourceMatrix = source as Matrix<T>;
-            // The flat loop is used only when both layouts match, so flat index i names the same
-            // (row, column) in both.
-            if (sourceMatrix != null && this.Layout == sourceMatrix.Layout && this.Vector != null)
+            // The flat loop is used only when both layouts and sizes match, so flat index i names
+            // the same (row, column) in both.
+            if (sourceMatrix != null && this.Layout == sourceMatrix.Layout && this.Vector != null
+                && sourceMatrix.RowCount == this.RowCount && sourceMatrix.ColumnCount == this.ColumnCount)
             {
                 for (int i = 0; i < this.Vector.Count; i++)
                 {
@@ -788,7 +789,7 @@ namespace PRIROLOR.Platform.Data
                 int column = columnSlice.First(this.ColumnCount);
                 for (int j = 0; j < result.ColumnCount; j++)
                 {
-                    result[i, j] = this[row, column].DeepCopy();
+                    result[i, j] = this[row, column] == null ? null : this[row, column].DeepCopy();
                     column += columnSlice.Stride;
                 }
                 row += rowSlice.Stride;
