@@ -193,6 +193,6 @@ namespace GCXLib {
         /// value back.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetComplexFunctionData([In()] [MarshalAs(UnmanagedType.BStr)] ref string pbstrComplex);
+        void GetComplexFunctionData([In(), Out()] [MarshalAs(UnmanagedType.BStr)] ref string pbstrComplex);
     }
 }
