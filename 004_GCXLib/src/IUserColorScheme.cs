@@ -17,6 +17,6 @@ namespace GCXLib
         /// sees the new value after the call.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        int GetColormaps2([In, MarshalAs(UnmanagedType.BStr)] ref string maps);
+        int GetColormaps2([In, Out, MarshalAs(UnmanagedType.BStr)] ref string maps);
     }
 }
