@@ -300,7 +300,7 @@ namespace GCXLib
         /// Method GetComplexFunctionData
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetComplexFunctionData([In()] [MarshalAs(UnmanagedType.BStr)] ref string pbstrComplex);
+        void GetComplexFunctionData([In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string pbstrComplex);
         
         /// <summary>
         /// Method NextPeakIndex
