@@ -167,7 +167,7 @@ namespace GCXLib
         new void GetSecondaryCoordinateValuesForSavedFunction([In][MarshalAs(UnmanagedType.Interface)] IGcxFunction pFunction, [In] int lOffset, [In] int lCount, [In] ref double pdValues, [In] ref double pdMin, [In] ref double pdMax);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        new void GetComplexFunctionData([In][MarshalAs(UnmanagedType.BStr)] ref string pbstrComplex);
+        new void GetComplexFunctionData([In][Out][MarshalAs(UnmanagedType.BStr)] ref string pbstrComplex);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         new void NextPeakIndex(int bPeak, int bRight, int currentIndex, ref int pNewIndex);
