@@ -14,7 +14,7 @@ namespace GCXLib
         [DispId(0x60010000)]
         new int ColorMapIndex2 { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        new int GetColormaps2([In, MarshalAs(UnmanagedType.BStr)] ref string maps);
+        new int GetColormaps2([In, Out, MarshalAs(UnmanagedType.BStr)] ref string maps);
         /// <summary>
         /// Index range is presumably bounded by NumberOfColorMaps; out-of-range behaviour is
         /// decided by the native side.
