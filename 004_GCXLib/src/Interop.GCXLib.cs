@@ -8,12 +8,10 @@ namespace GCXLib {
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             // Identifies the outgoing event interface whose connection point is requested from the
             // container.
             System.Guid tmpGUID = new System.Guid(new byte[] {89, 75, 241, 226, 177, 246, 182, 74, 146, 21, 141, 212, 75, 132, 51, 179});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = tempConnectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -29,7 +27,7 @@ namespace GCXLib {
                     this.Init();
                 }
                 _IGcxCtrlEvents_SinkHelper tmpSinkHelper = new _IGcxCtrlEvents_SinkHelper();
-                int tmpCookie = new int();
+                int tmpCookie;
                 // Each add advises its own sink, and the cookie is stored on it because Unadvise
                 // needs exactly that cookie.
                 this.m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
@@ -112,11 +110,9 @@ namespace GCXLib {
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             // Identifies the farm control's outgoing event interface.
             System.Guid tmpGUID = new System.Guid(new byte[] {184, 167, 2, 137, 26, 191, 97, 72, 173, 196, 148, 204, 228, 243, 191, 181});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = tempConnectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -129,7 +125,7 @@ namespace GCXLib {
                     this.Init();
                 }
                 _IGcxFarmCtrlEvents_SinkHelper tmpSinkHelper = new _IGcxFarmCtrlEvents_SinkHelper();
-                int tmpCookie = new int();
+                int tmpCookie;
                 // One sink and one cookie per add. Unadvise later needs the stored cookie.
                 this.m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
                 tmpSinkHelper.m_dwCookie = tmpCookie;

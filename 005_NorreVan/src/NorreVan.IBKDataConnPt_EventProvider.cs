@@ -16,10 +16,8 @@ namespace NorreVan
         private IConnectionPoint m_ConnectionPoint;
         private void Init()
         {
-            IConnectionPoint point = null;
             Guid guid = new Guid("68b2b865-837f-4e2d-8498-93ce4d6eb4ab");
-            ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -28,7 +26,7 @@ namespace NorreVan
             add
             {
                 IBKDataConnPt_SinkHelper helper;
-                int num;
+                int cookie;
                 bool lockTaken = false;
                 try
                 {
@@ -40,11 +38,10 @@ namespace NorreVan
                         this.Init();
                     }
                     helper = new IBKDataConnPt_SinkHelper();
-                    num = 0;
-                    this.m_ConnectionPoint.Advise(helper, out num);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
                     // The cookie from Advise is kept on the helper because Unadvise needs it to
                     // detach exactly this sink.
-                    helper.m_dwCookie = num;
+                    helper.m_dwCookie = cookie;
                     helper.m_OnEventDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -58,8 +55,8 @@ namespace NorreVan
             }
             remove
             {
-                int num;
-                int num2;
+                int helperCount;
+                int helperIndex;
                 IBKDataConnPt_SinkHelper helper;
                 bool lockTaken = false;
                 try
@@ -69,20 +66,20 @@ namespace NorreVan
                     // does nothing.
                     if (null != this.m_aEventSinkHelpers)
                     {
-                        num = this.m_aEventSinkHelpers.Count;
-                        for (num2 = 0; num2 < num; num2++)
+                        helperCount = this.m_aEventSinkHelpers.Count;
+                        for (helperIndex = 0; helperIndex < helperCount; helperIndex++)
                         {
-                            helper = (IBKDataConnPt_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            helper = (IBKDataConnPt_SinkHelper) this.m_aEventSinkHelpers[helperIndex];
                             // Only the first helper whose delegate equals value is removed, so a
                             // handler added twice needs two removes.
                             if ((helper.m_OnEventDelegate != null) && helper.m_OnEventDelegate.Equals(value))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(helperIndex);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                // num is the count before RemoveAt, so num == 1 means the last
+                                // helperCount is the count before RemoveAt, so 1 means the last
                                 // handler just left; the connection point is released and nulled
                                 // so that a later add runs Init again.
-                                if (num == 1)
+                                if (helperCount == 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
