@@ -38,10 +38,8 @@ namespace _beltavex
                 {
                     //Register to be informed when a new data is received
                     MyUSBAudio.OnDataReceived +=
-                        (TAST200.Shared.Drivers.BK.USBAudio.DataReceivedEventHandler)
                         USBAudioDataReceivedEvent;
                     MyUSBAudio.BeforeDataReceived +=
-                        (TAST200.Shared.Drivers.BK.USBAudio.BeforeDataReceivedEventHandler)
                         USBAudioBeforeDataReceivedEvent;
                 }
 
