@@ -495,7 +495,7 @@ namespace PRIROLOR.Platform.Data
 			else
 			{
 				IppAccessComplexSingle.Convert(IppAccessComplexSingle.ippsReal_32fc,
-					new VectorComplexSingle(AsVector) as Vector<ComplexSingle>, returnMatrix.Vector);
+					new VectorComplexSingle(AsVector), returnMatrix.Vector);
 			}
 			return returnMatrix;
 		}

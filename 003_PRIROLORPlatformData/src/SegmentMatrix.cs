@@ -636,9 +636,9 @@ namespace PRIROLOR.Platform.Data
 		/// <returns>The result matrix.</returns>
 		/// <param name="function">Function.</param>
 		public ISegmentMatrix<T> Apply(IppFunction<T, T> function) {
-			// The casts pick the overload that takes a result, and passing null makes it build a
-			// new matrix.
-			return Apply((IppFunction<T, T>)function, default(ISegmentMatrix<T>));
+			// The typed default picks the overload that takes a result, and passing null makes it
+			// build a new matrix.
+			return Apply(function, default(ISegmentMatrix<T>));
 		}
 
 		/// <summary>
@@ -649,7 +649,7 @@ namespace PRIROLOR.Platform.Data
 		/// <param name="function">Function.</param>
 		/// <param name="input2">Input2.</param>
 		public ISegmentMatrix<T> Apply<T2>(IppFunction<T, T2, T> function, ISegmentMatrix<T2> input2) {
-			return Apply((IppFunction<T, T2, T>)function, input2, default(ISegmentMatrix<T>));
+			return Apply(function, input2, default(ISegmentMatrix<T>));
 		}
 
 		/// <summary>
@@ -660,7 +660,7 @@ namespace PRIROLOR.Platform.Data
 		/// <param name="function">Function.</param>
 		/// <param name="input2">Input2.</param>
 		public ISegmentMatrix<T> Apply<T2>(IppCFunction<T, T2, T> function, T2 input2) {
-			return Apply((IppCFunction<T, T2, T>)function, input2, default(ISegmentMatrix<T>));
+			return Apply(function, input2, default(ISegmentMatrix<T>));
 		}
         #endregion
 
