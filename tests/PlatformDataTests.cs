@@ -176,6 +176,11 @@ namespace beltavex.Tests
 			Matrix<Complex> c = new Matrix<Complex>(new Complex[,] { { 0, new Complex(0, 2), 0, 0 }, { 1, 0, 0, 0 }, { 0, 0, 1, 0 }, { 0, 0, 0, 3 } });
 			Near(new Complex(0, -6), MatrixMath.Determinant(c));
 			Assert.Throws<InvalidOperationException>(() => MatrixMath.Determinant(new MatrixDouble(2, 3)));
+
+			// Symmetric from size 4: Cholesky where positive definite, else LU for the sign.
+			Near(44, MatrixMath.Determinant(new MatrixDouble(new double[,] { { 4, 2, 0, 0 }, { 2, 5, 1, 0 }, { 0, 1, 3, 0 }, { 0, 0, 0, 1 } })));
+			Near(-3, MatrixMath.Determinant(new MatrixDouble(new double[,] { { 1, 2, 0, 0 }, { 2, 1, 0, 0 }, { 0, 0, 1, 0 }, { 0, 0, 0, 1 } })));
+			Near(new Complex(-3, 0), MatrixMath.Determinant(new Matrix<Complex>(new Complex[,] { { 1, new Complex(0, 2), 0, 0 }, { new Complex(0, -2), 1, 0, 0 }, { 0, 0, 1, 0 }, { 0, 0, 0, 1 } })));
 		}
 
 		[Fact]
@@ -332,6 +337,9 @@ namespace beltavex.Tests
 			Assert.ThrowsAny<ArgumentException>(() => new VectorDouble(new double[] { 1, 2 }).DotProduct(new VectorDouble(new double[] { 1 })));
 			Assert.Throws<ArgumentException>(() => MatrixMath.Multiply(new MatrixDouble(2, 3), new MatrixDouble(2, 3)));
 			Assert.Throws<InvalidOperationException>(() => MatrixMath.Inverse(new MatrixDouble(new double[,] { { 1, 2 }, { 2, 4 } })));
+			// Symmetric and Hermitian but not positive definite: no Cholesky factor.
+			Assert.Throws<InvalidOperationException>(() => MatrixMath.CholeskyFactorization(new MatrixDouble(new double[,] { { 1, 2 }, { 2, 1 } })));
+			Assert.Throws<InvalidOperationException>(() => MatrixMath.CholeskyFactorization(new Matrix<Complex>(new Complex[,] { { 1, new Complex(0, 2) }, { new Complex(0, -2), 1 } })));
 		}
 	}
 }

@@ -726,11 +726,12 @@ namespace PRIROLOR.Platform.Data
 				det = A[0, 0] * A[1, 1] - A[0, 1] * A[1, 0];
 			else if (A.RowCount == 3)
 				det = (((A[0, 0] * A[1, 1]) * A[2, 2]) + ((A[0, 1] * A[1, 2]) * A[2, 0]) + ((A[0, 2] * A[1, 0]) * A[2, 1])) - ((((A[0, 2] * A[1, 1]) * A[2, 0]) + ((A[0, 1] * A[1, 0]) * A[2, 2])) + ((A[0, 0] * A[1, 2]) * A[2, 1]));
-			else if (MatrixMath.IsSymmetric(A))
+			else if (MatrixMath.IsSymmetric(A) && MatrixMath.TryCholeskyFactorization(A, out Matrix<double> L))
 			{
 				// Only the diagonal of the Cholesky factor is used: det A = (product of its
 				// diagonal)^2. For example, a factor diagonal of 2, 3, 1 gives (2*3*1)^2 = 36.
-				Matrix<double> L = MatrixMath.CholeskyFactorization(A);
+				// A symmetric matrix that is not positive definite has no such factor and takes
+				// the LU path, which keeps the sign.
 				double det_L = L[0, 0];
 				for (int i = 1; i < L.RowCount; i++)
 					det_L *= L[i, i];
@@ -772,9 +773,8 @@ namespace PRIROLOR.Platform.Data
 				det = A[0, 0] * A[1, 1] - A[0, 1] * A[1, 0];
 			else if (A.RowCount == 3)
 				det = (((A[0, 0] * A[1, 1]) * A[2, 2]) + ((A[0, 1] * A[1, 2]) * A[2, 0]) + ((A[0, 2] * A[1, 0]) * A[2, 1])) - ((((A[0, 2] * A[1, 1]) * A[2, 0]) + ((A[0, 1] * A[1, 0]) * A[2, 2])) + ((A[0, 0] * A[1, 2]) * A[2, 1]));
-			else if (MatrixMath.IsHermitian(A))
+			else if (MatrixMath.IsHermitian(A) && MatrixMath.TryCholeskyFactorization(A, out Matrix<Complex> L))
 			{
-				Matrix<Complex> L = MatrixMath.CholeskyFactorization(A);
 				Complex det_L = L[0, 0];
 				for (int i = 1; i < L.RowCount; i++)
 					det_L *= L[i, i];
@@ -3620,6 +3620,10 @@ namespace PRIROLOR.Platform.Data
 					#endregion 64-bit platform
 				}
 			}
+			// A positive info is the order of the first leading minor that is not positive
+			// definite; the factor is then incomplete.
+			if (info > 0)
+				throw new InvalidOperationException("Cholesky Factorization cannot be performed as the matrix is not positive definite");
 			// The routine never touches the strictly lower triangle, so these zeros make the
 			// result a true upper-triangular factor.
 			for (int i = 1; i < temp.RowCount; i++)
@@ -3669,11 +3673,47 @@ namespace PRIROLOR.Platform.Data
 					#endregion 64-bit platform
 				}
 			}
+			if (info > 0)
+				throw new InvalidOperationException("Cholesky Factorization cannot be performed as the matrix is not positive definite");
 			for (int i = 1; i < temp.RowCount; i++)
 				for (int j = 0; j < i; j++)
 					temp[i, j] = 0;
 
 			return temp;
+		}
+
+		/// <summary>
+		/// Gives the Cholesky factor of A in L, or false where A is not positive definite.
+		/// </summary>
+		static bool TryCholeskyFactorization(IMatrix<double> A, out Matrix<double> L)
+		{
+			try
+			{
+				L = CholeskyFactorization(A);
+				return true;
+			}
+			catch (InvalidOperationException)
+			{
+				L = null;
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Gives the Cholesky factor of A in L, or false where A is not positive definite.
+		/// </summary>
+		static bool TryCholeskyFactorization(IMatrix<Complex> A, out Matrix<Complex> L)
+		{
+			try
+			{
+				L = CholeskyFactorization(A);
+				return true;
+			}
+			catch (InvalidOperationException)
+			{
+				L = null;
+				return false;
+			}
 		}
 
 		/// <summary>
