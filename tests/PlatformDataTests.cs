@@ -245,6 +245,16 @@ namespace beltavex.Tests
 			sm[1, 0].Array[2] = 7;
 			Assert.Equal(7, sm.DeepCopy(Slice.All, Slice.All, 2)[1, 0]);
 			Assert.Equal(2, new SegmentMatrix<double>(4, 2, 1).Diagonal().Count);
+			// A cell never assigned has no array and stays empty in every copy.
+			SegmentMatrix<double> holes = new SegmentMatrix<double>(1, 2);
+			holes[0, 1] = new ArraySegment<double>(new double[] { 5 });
+			Assert.Equal(5, holes.DeepCopy(MatrixLayout.ColumnMajor)[0, 1].Array[0]);
+			Assert.Null(holes.DeepCopy()[0, 0].Array);
+			Assert.Null(holes.DeepCopy(MatrixLayout.ColumnMajor)[0, 0].Array);
+			Assert.Null(holes.DeepCopy(Slice.All, Slice.All)[0, 0].Array);
+			Assert.Null(holes.DeepCopy(new[] { 0 }, new[] { 0, 1 })[0, 0].Array);
+			Assert.Null(holes.DeepCopyProtected(holes, new int[0], new int[0])[0, 0].Array);
+			Assert.Null(holes.AlmostShallowCopy(Slice.All, Slice.All, Range.All)[0, 0].Array);
 
 			// Over segments s1, s2, s3 of s0..s3.
 			ArraySegment<double>[] segments = Enumerable.Range(0, 4).Select(i => new ArraySegment<double>(new double[] { i })).ToArray();

@@ -395,8 +395,10 @@ namespace PRIROLOR.Platform.Data
 				while (outputColumn < output.ColumnCount) {
 					var currSegment = this [currRow,currColumn];
 					// The range is resolved against each cell's own count, so segments of
-					// differing lengths each get their own offset and length.
-					output [outputRow, outputColumn] = new ArraySegment<T> (currSegment.Array, currSegment.Offset + segmentRange.First (currSegment.Count), segmentRange.Length (currSegment.Count));
+					// differing lengths each get their own offset and length. Cells with no array
+					// stay empty.
+					if (currSegment.Array != null)
+						output [outputRow, outputColumn] = new ArraySegment<T> (currSegment.Array, currSegment.Offset + segmentRange.First (currSegment.Count), segmentRange.Length (currSegment.Count));
 					outputColumn++;
 					currColumn += columnSlice.Stride;
 				}
@@ -749,11 +751,14 @@ namespace PRIROLOR.Platform.Data
 			for (int i = 0; i < RowCount; i++) {
 				for (int j = 0; j < ColumnCount; j++) {
 					var segment = this [i, j];
-					var newSegmentArray = new T[segment.Count];
-					// Each cell is copied into a fresh array starting at zero, so the new segments
-					// share nothing with the old ones.
-					Array.Copy (segment.Array, segment.Offset, newSegmentArray, 0, segment.Count);
-					newMatrix [i, j] = new ArraySegment<T> (newSegmentArray);
+					// Cells with no array stay empty.
+					if (segment.Array != null) {
+						var newSegmentArray = new T[segment.Count];
+						// Each cell is copied into a fresh array starting at zero, so the new segments
+						// share nothing with the old ones.
+						Array.Copy (segment.Array, segment.Offset, newSegmentArray, 0, segment.Count);
+						newMatrix [i, j] = new ArraySegment<T> (newSegmentArray);
+					}
 				}
 			}
 			return newMatrix;
@@ -769,9 +774,11 @@ namespace PRIROLOR.Platform.Data
 				int currCol = columnSlice.First (ColumnCount);
 				for (int j = 0; j < newMatrix.ColumnCount; j++) {
 					var segment = this [currRow, currCol];
-					var newSegmentArray = new T[segment.Count];
-					Array.Copy (segment.Array, segment.Offset, newSegmentArray, 0, segment.Count);
-					newMatrix [i, j] = new ArraySegment<T> (newSegmentArray);
+					if (segment.Array != null) {
+						var newSegmentArray = new T[segment.Count];
+						Array.Copy (segment.Array, segment.Offset, newSegmentArray, 0, segment.Count);
+						newMatrix [i, j] = new ArraySegment<T> (newSegmentArray);
+					}
 					currCol += columnSlice.Stride;
 				}
 				currRow += rowSlice.Stride;
@@ -798,9 +805,11 @@ namespace PRIROLOR.Platform.Data
 						throw new ArgumentOutOfRangeException ("columnIndices");
 					}
 					var segment = this [rowIndices [i], columnIndices [j]];
-					var newSegmentArray = new T[segment.Count];
-					Array.Copy (segment.Array, segment.Offset, newSegmentArray, 0, segment.Count);
-					matrix [i, j] = new ArraySegment<T> (newSegmentArray);
+					if (segment.Array != null) {
+						var newSegmentArray = new T[segment.Count];
+						Array.Copy (segment.Array, segment.Offset, newSegmentArray, 0, segment.Count);
+						matrix [i, j] = new ArraySegment<T> (newSegmentArray);
+					}
 				}
 			}
 			return matrix;
@@ -823,11 +832,14 @@ namespace PRIROLOR.Platform.Data
 					for (int j = 0; j < this.ColumnCount; j++) {
 						if (!columnIndices.Contains (j)) {
 							var segment = this [i, j];
-							var newSegmentArray = new T[segment.Count];
-							Array.Copy (segment.Array, segment.Offset, newSegmentArray, 0, segment.Count);
 							// The output column advances only for kept columns, packing the kept
-							// cells to the left.
-							output [currRow, currCol++] = new ArraySegment<T> (newSegmentArray);
+							// cells to the left; a cell with no array stays empty.
+							if (segment.Array != null) {
+								var newSegmentArray = new T[segment.Count];
+								Array.Copy (segment.Array, segment.Offset, newSegmentArray, 0, segment.Count);
+								output [currRow, currCol] = new ArraySegment<T> (newSegmentArray);
+							}
+							currCol++;
 						}
 					}
 					currRow++;

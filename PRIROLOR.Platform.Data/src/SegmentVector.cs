@@ -562,9 +562,12 @@ namespace PRIROLOR.Platform.Data
 			ArraySegment<T>[] data = new ArraySegment<T>[Count];
 			for (int i = 0; i < Count; i++) {
 				ArraySegment<T> seg = this[i];
-				T[] newArray = new T[seg.Count];
-				System.Array.Copy(seg.Array, seg.Offset, newArray, 0, seg.Count);
-				data[i] = new ArraySegment<T>(newArray);
+				// A segment with no array stays empty.
+				if (seg.Array != null) {
+					T[] newArray = new T[seg.Count];
+					System.Array.Copy(seg.Array, seg.Offset, newArray, 0, seg.Count);
+					data[i] = new ArraySegment<T>(newArray);
+				}
 			}
 			m_data = new ArraySegment<ArraySegment<T>>(data);
 			// The new array is dense and starts at 0, so the old offset and stride no longer
