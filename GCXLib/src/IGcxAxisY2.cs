@@ -174,12 +174,11 @@ namespace GCXLib {
         }
         
         /// <summary>
-        /// celt is the number of tick values requested and pFetched is the number written. With out
-        /// double, only a single element is marshalled, so a celt above one cannot return the rest
-        /// of the array to managed code.
+        /// celt is the number of tick values requested and pFetched is the number written. The
+        /// caller passes an array of at least celt doubles, which the native side fills.
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        void GetTicks([In()] int bMajor, [In()] uint celt, out double pArray, out uint pFetched);
+        void GetTicks([In()] int bMajor, [In()] uint celt, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] double[] pArray, out uint pFetched);
         
         /// <summary>
         /// These methods return integers by value. Their flag results follow the COM convention,

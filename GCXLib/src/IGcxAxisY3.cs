@@ -153,11 +153,11 @@ namespace GCXLib {
         }
         
         /// <summary>
-        /// This has the same single-element out marshalling as the base GetTicks. Only the first
-        /// tick value reaches managed code.
+        /// This has the same array marshalling as the base GetTicks: pArray holds at least celt
+        /// doubles.
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        new void GetTicks([In()] int bMajor, [In()] uint celt, out double pArray, out uint pFetched);
+        new void GetTicks([In()] int bMajor, [In()] uint celt, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] double[] pArray, out uint pFetched);
         
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         new int GetSize();

@@ -168,12 +168,11 @@ namespace GCXLib
         }
 
         /// <summary>
-        /// pArray is declared as a single out double, so only the first tick crosses the boundary;
-        /// to receive celt values the signature would need array marshalling. pFetched reports how
-        /// many ticks the component produced, which may be fewer than celt.
+        /// pArray is an array of at least celt doubles that the native side fills. pFetched reports
+        /// how many ticks the component produced, which may be fewer than celt.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetTicks([In] int bMajor, [In] uint celt, out double pArray, out uint pFetched);
+        void GetTicks([In] int bMajor, [In] uint celt, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] double[] pArray, out uint pFetched);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         int GetSize();

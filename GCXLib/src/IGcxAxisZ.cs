@@ -149,11 +149,11 @@ namespace GCXLib
         }
 
         /// <summary>
-        /// Same single-element out pArray as on the Y axis: only the first tick value is marshalled
-        /// back.
+        /// Same pArray as on the Y axis: an array of at least celt doubles that the native side
+        /// fills.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetTicks([In] int bMajor, [In] uint celt, out double pArray, out uint pFetched);
+        void GetTicks([In] int bMajor, [In] uint celt, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] double[] pArray, out uint pFetched);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         int GetSize();

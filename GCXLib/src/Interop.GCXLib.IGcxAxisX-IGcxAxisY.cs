@@ -259,7 +259,7 @@ namespace GCXLib
         /// Wrapper for method GetTicks
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void GetTicks([System.Runtime.InteropServices.In()] int bMajor, [System.Runtime.InteropServices.In()] uint celt, [System.Runtime.InteropServices.Out()] out double pArray, [System.Runtime.InteropServices.Out()] out uint pFetched);
+        void GetTicks([System.Runtime.InteropServices.In()] int bMajor, [System.Runtime.InteropServices.In()] uint celt, [System.Runtime.InteropServices.Out(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] double[] pArray, [System.Runtime.InteropServices.Out()] out uint pFetched);
         
         /// <summary>
         /// Wrapper for method GetSize
@@ -557,7 +557,7 @@ namespace GCXLib
         /// Wrapper for method GetTicks
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void GetTicks([System.Runtime.InteropServices.In()] int bMajor, [System.Runtime.InteropServices.In()] uint celt, [System.Runtime.InteropServices.Out()] out double pArray, [System.Runtime.InteropServices.Out()] out uint pFetched);
+        void GetTicks([System.Runtime.InteropServices.In()] int bMajor, [System.Runtime.InteropServices.In()] uint celt, [System.Runtime.InteropServices.Out(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex = 1)] double[] pArray, [System.Runtime.InteropServices.Out()] out uint pFetched);
         
         /// <summary>
         /// Wrapper for method GetSize

@@ -166,7 +166,7 @@ namespace GCXLib {
         /// values the native side wrote, up to celt.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetTicks([In()] int bMajor, [In()] uint celt, out double pArray, out uint pFetched);
+        void GetTicks([In()] int bMajor, [In()] uint celt, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] double[] pArray, out uint pFetched);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         int GetSize();
