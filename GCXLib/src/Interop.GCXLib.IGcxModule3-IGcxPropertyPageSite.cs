@@ -108,8 +108,8 @@ namespace GCXLib
     }
 
     /// <summary>
-    /// The members of IGcxElement come first in the native vtable. Only the members that
-    /// IGcxOverAll adds are listed here.
+    /// The members of IGcxElement come first in the native vtable, so they are declared again
+    /// here in the same order, before GetMin and GetMax that IGcxOverAll adds.
     /// </summary>
     [ComImport, InterfaceType(((short) 1)), TypeLibType(((short) 0x10)), Guid("B660C158-4C88-4332-A7B6-9D88279D47EC")]
     public interface IGcxOverAll : IGcxElement
