@@ -10,6 +10,8 @@ namespace NorreVan
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("5DD2540B-4160-4BF7-921E-AD02F2E6FCC7"), ComImport]
     public interface IBKUnitParser2 : NorreVan.IBKUnitParser
     {
+        [DispId(0x60020000)]
+        new string ErrorMessage { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020000)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         /// <summary>
         /// The DispIds match the base interface, so late-bound calls reach the same members.
         /// </summary>
@@ -26,13 +28,20 @@ namespace NorreVan
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020005)]
         new string BasicUnitsAndScaleString(out double Scale);
+        [DispId(0x60020006)]
+        new double Scale { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020006)] get; }
+        [DispId(0x60020007)]
+        new string ScaleString { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020007)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020008)]
         new void ClearScale();
+        [DispId(0x60020009)]
+        new double DenominatorQuantity { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020009)] get; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6002000a)]
         new bool IsCompatibleWith([In, MarshalAs(UnmanagedType.Interface)] NorreVan.IBKUnitParser iAnother);
+        [IndexerName("NumeratorPower"), DispId(0x6002000b)]
+        new double this[[In, MarshalAs(UnmanagedType.BStr)] string Unit] { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6002000b)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6002000b)] [param: In] set; }
         /// <summary>
-        /// The redeclarations keep the base interface's order; the base's property members are not
-        /// redeclared.
+        /// The redeclarations, the base's properties among them, keep the base interface's order.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x6002000d)]
         new double get_DenominatorPower([In, MarshalAs(UnmanagedType.BStr)] string Unit);

@@ -14,6 +14,13 @@ namespace NorreVan {
     [Guid("CB851294-34A0-11D5-ABE0-009027BE31CD")]
     public class BKUnitParserClass : IBKUnitParser2, BKUnitParser, IBKUnitParser3, IBKUnitParser {
         
+        [DispId(0x60020000)]
+        public virtual extern string ErrorMessage {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
         /// <summary>
         /// Parses the unit text into the native object's state; later calls such as UnitString,
         /// Multiply or Sqrt act on that state, so Parse normally comes first.
@@ -48,6 +55,19 @@ namespace NorreVan {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string BasicUnitsAndScaleString(out double Scale);
+
+        [DispId(0x60020006)]
+        public virtual extern double Scale {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(0x60020007)]
+        public virtual extern string ScaleString {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
         
         /// <summary>
         /// Clears the scale factor held with the unit, leaving the unit itself in place.
@@ -55,6 +75,12 @@ namespace NorreVan {
         [DispId(0x60020008)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void ClearScale();
+
+        [DispId(0x60020009)]
+        public virtual extern double DenominatorQuantity {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
         
         /// <summary>
         /// Compares this unit with another parser instance; both must be native parser objects
@@ -63,6 +89,16 @@ namespace NorreVan {
         [DispId(0x6002000A)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool IsCompatibleWith([In()][MarshalAs(UnmanagedType.Interface)] IBKUnitParser iAnother);
+
+        [IndexerName("NumeratorPower")]
+        [DispId(0x6002000B)]
+        public virtual extern double this[[In()][MarshalAs(UnmanagedType.BStr)] string Unit] {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [param: In()]
+            set;
+        }
 
         [DispId(0x60020011)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
