@@ -5,8 +5,9 @@ namespace NorreVan
     
     
     /// <summary>
-    /// IUnknown-only interface extending IBKDataAxis: its members are bound by vtable position
-    /// after the base members, so their order here must match the native declaration exactly.
+    /// IUnknown-only interface extending IBKDataAxis: its members are bound by vtable position,
+    /// so the base members, properties included, are declared again first, and their order here
+    /// must match the native declaration exactly.
     /// </summary>
     [ComImport()]
     [Guid("E70AA9B9-740E-427C-AEFF-A3B30EF716BC")]
@@ -31,6 +32,49 @@ namespace NorreVan
         /// after another.
         /// </summary>
         void InitializeAsText(int size, [In()] [MarshalAs(UnmanagedType.BStr)] ref string Values, [In()] [MarshalAs(UnmanagedType.BStr)] string Unit);
+        
+        [DispId(1610678277)]
+        NorreVan.BKAxisType AxisType
+        {
+            get;
+        }
+        
+        [DispId(1610678278)]
+        int size
+        {
+            get;
+        }
+        
+        [DispId(1610678279)]
+        string Unit
+        {
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+        
+        [DispId(1610678280)]
+        double FirstValue
+        {
+            get;
+        }
+        
+        [DispId(1610678281)]
+        double Delta
+        {
+            get;
+        }
+        
+        [DispId(1610678282)]
+        int FirstBand
+        {
+            get;
+        }
+        
+        [DispId(1610678283)]
+        int Octave
+        {
+            get;
+        }
         
         double LowerValue(int Index);
         
